@@ -1,0 +1,3 @@
+using Volo.Abp.Modularity;
+namespace Zalvotia.Ics.BridgeEM;
+public class BridgeEMApplicationContractsModule:AbpModule;

@@ -1,0 +1,2 @@
+namespace Zalvotia.Ics.BridgeEM.Localization;
+public class BridgeEMResource;
